@@ -42,7 +42,7 @@ public static class Host
 		string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0) return;
 		string arg = w.Length > 1 ? w[1] : null;
-		int n = w.Length > 2 ? int.Parse(w[2]) : 1;
+		int n = w.Length > 2 && int.TryParse(w[2], out int given) ? given : 1;
 		switch (w[0])
 		{
 			case "look": Look(arg); break;
