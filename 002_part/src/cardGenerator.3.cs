@@ -176,7 +176,7 @@ public partial class cardGenerator : MonoBehaviour {
 			// start.
 			_levelComplite = 0;
 
-			allCards.SetActive(true);
+			allCards.SetActiveRecursively(true);
 
 			// Заполнить сетку картами.
 			StartGenerator ();

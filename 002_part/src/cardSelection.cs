@@ -164,6 +164,7 @@ public class cardSelection : MonoBehaviour
 
         // GetInt returns 0 when the key is missing, so music stays off until it has been enabled.
         MUSIC_on = PlayerPrefs.GetInt("MUSIC_on");
+        increaceScore = PlayerPrefs.GetInt("increaceScore");
 
         // This overwrites any array set in the Inspector. gameWon draws indexes 0–5, so six
         // entries are required.
@@ -285,9 +286,10 @@ public class cardSelection : MonoBehaviour
             else if (hit.transform.name == "Pause_Game_main_menu")
             {
                 gameplay = 0;
-                // timeScale is global and persists across scene loads, so it must be reset to 1
-                // before leaving.
+                // timeScale and AudioListener.pause are global and persist across scene loads, so
+                // they must be reset before leaving.
                 Time.timeScale = 1;
+                AudioListener.pause = false;
                 CancelInvoke();
 
                 Pause_GameObj.SetActiveRecursively(false);
