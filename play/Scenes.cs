@@ -33,7 +33,11 @@ public class Scene
 			objects[name] = g = new GameObject(name);
 			g.AddComponent<Renderer>().sharedMaterial = Mat(name);
 		}
-		if (parent != null) g.transform.parent = parent.transform;
+		if (parent != null)
+		{
+			g.transform.parent = parent.transform;
+			g.transform.localPosition = new Vector3();
+		}
 		return g;
 	}
 
@@ -58,12 +62,12 @@ public class Scene
 		return c;
 	}
 
-	/// <summary>A clickable object at a position of its own, offset from its parent.</summary>
+	/// <summary>A clickable object at a position of its own, offset from its parent's.</summary>
 	public GameObject Button(string name, float x, float y, GameObject parent = null)
 	{
 		GameObject g = Obj(name, parent);
 		g.AddComponent<BoxCollider>();
-		g.transform.position = (parent != null ? parent.transform.position : new Vector3()) + new Vector3(x, y, 0);
+		g.transform.localPosition = new Vector3(x, y, 0);
 		return g;
 	}
 

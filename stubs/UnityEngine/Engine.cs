@@ -40,6 +40,7 @@ namespace UnityEngine
 		internal static readonly List<(Object obj, double at)> doomed = new List<(Object, double)>();
 		internal static double now;
 		internal static string nextScene;
+		internal static bool quitAsked;
 		static long frame;
 		static GameObject hovered;
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -52,7 +53,7 @@ namespace UnityEngine
 			CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 			Clear();
 			now = 0;
-			Quitted = false;
+			Quitted = quitAsked = false;
 			Time.timeScale = 1;
 			AudioListener.pause = false;
 			Screen.currentResolution = new Resolution { width = displayWidth, height = displayHeight };
@@ -141,7 +142,8 @@ namespace UnityEngine
 
 			foreach (var d in doomed.ToList())
 				if (d.at <= now) { doomed.Remove(d); if (d.obj) d.obj.Kill(); }
-			if (nextScene != null)
+			if (quitAsked) Quit();
+			else if (nextScene != null)
 			{
 				string scene = nextScene;
 				Clear();

@@ -74,7 +74,8 @@ namespace UnityEngine
 	{
 		public static bool runInBackground;
 		public static void LoadLevel(string name) => Engine.nextScene = name;
-		public static void Quit() => Engine.Quit();
+		/// <summary>Quits at the end of the frame.</summary>
+		public static void Quit() => Engine.quitAsked = true;
 	}
 
 	public static class Resources
