@@ -44,6 +44,14 @@ public sealed class Play : IDisposable
 	public List<string> Pairs() => Engine.Objects.Where(g => g.tag == "Cards" && g.activeInHierarchy && g.name.EndsWith("(Clone)"))
 		.Select(g => g.name).Distinct().ToList();
 
+	/// <summary>Waits until the board is dealt, opened and closed, and play has begun.</summary>
+	public void WaitForBoard()
+	{
+		for (int i = 0; i < 200 && (Pairs().Count == 0 || Engine.Objects.Any(g => g.GetComponent<cardReveal>() != null)); i++)
+			Do("wait 0.1");
+		Do("wait 0.1");
+	}
+
 	public void Match(string card) => Do($"click {card} 1", $"click {card} 2", "wait 1.5");
 
 	public void Dispose()

@@ -57,6 +57,9 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			AudioListener.pause = false;
 			Screen.currentResolution = new Resolution { width = displayWidth, height = displayHeight };
+			Screen.width = 1024;
+			Screen.height = 768;
+			Screen.full = false;
 			PlayerPrefs.Open(prefsFile);
 			Load(scene);
 		}

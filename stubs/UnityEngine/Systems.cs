@@ -45,8 +45,8 @@ namespace UnityEngine
 	{
 		/// <summary>The display, which the host sets.</summary>
 		public static Resolution currentResolution;
-		internal static int width = 1024, height = 768;
-		static bool full;
+		internal static int width, height;
+		internal static bool full;
 
 		public static bool fullScreen
 		{
