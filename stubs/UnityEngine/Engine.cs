@@ -54,6 +54,8 @@ namespace UnityEngine
 			Clear();
 			now = 0;
 			Quitted = quitAsked = false;
+			mouseDown = mouseHeld = mouseUp = keyDown = false;
+			typed = "";
 			Time.timeScale = 1;
 			AudioListener.pause = false;
 			Screen.currentResolution = new Resolution { width = displayWidth, height = displayHeight };
