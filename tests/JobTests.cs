@@ -204,11 +204,15 @@ public class JobTests
 		{
 			play.Do("wait 0.02");
 			Material eyes = play.Find("CotGlaza").renderer.sharedMaterial;
-			float letter = play.Find("letter1").transform.position.y, platform = play.Find("platform").transform.position.y;
-			var frames = Enumerable.Range(0, 40).Select(_ => { play.Do("wait 0.02"); return eyes.mainTextureOffset; }).Distinct().ToList();
-			Assert.Equal(new[] { new Vector2(0, 0.5f), new Vector2(0.25f, 0.5f), new Vector2(0.5f, 0.5f), new Vector2(0.75f, 0.5f), new Vector2(0, 0) }, frames);
-			Assert.NotEqual(letter, play.Find("letter1").transform.position.y);
-			Assert.NotEqual(platform, play.Find("platform").transform.position.y);
+			var frames = Enumerable.Range(0, 40).Select(_ =>
+			{
+				play.Do("wait 0.02");
+				return (eyes.mainTextureOffset, play.Find("letter1").transform.position.y, play.Find("platform").transform.position.y);
+			}).ToList();
+			Assert.Equal(new[] { new Vector2(0, 0.5f), new Vector2(0.25f, 0.5f), new Vector2(0.5f, 0.5f), new Vector2(0.75f, 0.5f), new Vector2(0, 0) },
+				frames.Select(f => f.Item1).Distinct());
+			Assert.True(frames.Select(f => f.Item2).Distinct().Count() > 10);
+			Assert.Equal(new[] { 0f, 4f }, frames.Select(f => f.Item3).Distinct().OrderBy(y => y));
 		}
 		using (Play play = new Play("Stage1", Run))
 		{
