@@ -26,11 +26,11 @@ public static class Host
 		Engine.Quit();
 	}
 
-	public static void Launch(string prefs, int width = 1920, int height = 1080)
+	public static void Launch(string prefs, int width, int height, string scene = "Loading")
 	{
 		Scene.Register();
 		Engine.mouse = new Vector3(-1000, -1000, -1000);
-		Engine.Launch("Loading", prefs, width, height);
+		Engine.Launch(scene, prefs, width, height);
 	}
 
 	/// <summary>The N-th active object of that name.</summary>

@@ -25,9 +25,7 @@ public sealed class Play : IDisposable
 				if (!f.IsLiteral && (f.FieldType == typeof(int) || f.FieldType == typeof(bool) || !f.FieldType.IsValueType))
 					f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 		Engine.Told += Heard.Add;
-		Scene.Register();
-		Engine.mouse = new Vector3(-1000, -1000, -1000);
-		Engine.Launch(scene, prefs, width, height);
+		Host.Launch(prefs, width, height, scene);
 		foreach ((string key, int value) in stored) PlayerPrefs.SetInt(key, value);
 	}
 

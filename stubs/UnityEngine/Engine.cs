@@ -18,7 +18,6 @@ namespace UnityEngine
 		public const float Step = 0.02f;
 		public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
 		public static event Action<string> Told;
-		public static string Scene { get; private set; }
 		public static bool Quitted { get; private set; }
 		public static IEnumerable<GameObject> Objects => objects.ToList();
 
@@ -78,7 +77,6 @@ namespace UnityEngine
 
 		static void Load(string scene)
 		{
-			Scene = scene;
 			Tell("scene " + scene);
 			Scenes[scene]();
 		}
