@@ -6,6 +6,9 @@ using UnityEngine;
 
 public static class Host
 {
+	/// <summary>Where the mouse is when it is over nothing.</summary>
+	static readonly Vector3 offEverything = new Vector3(-1000, -1000, -1000);
+
 	public static void Main(string[] args)
 	{
 		int width = 1920, height = 1080;
@@ -29,7 +32,7 @@ public static class Host
 	public static void Launch(string prefs, int width, int height, string scene = "Loading")
 	{
 		Scene.Register();
-		Engine.mouse = new Vector3(-1000, -1000, -1000);
+		Engine.mouse = offEverything;
 		Engine.Launch(scene, prefs, width, height);
 	}
 
@@ -87,7 +90,7 @@ public static class Host
 
 	static void Hover(string name, int n)
 	{
-		if (name == null) Engine.mouse = new Vector3(-1000, -1000, -1000);
+		if (name == null) Engine.mouse = offEverything;
 		else if (!Point(name, n)) return;
 		Frame();
 	}

@@ -86,7 +86,7 @@ namespace UnityEngine
 		static bool Live(MonoBehaviour b) => b && b.gameObject.activeInHierarchy;
 
 		/// <summary>Calls a script's message by name, public or not; null where it has none.</summary>
-		public static object Send(MonoBehaviour target, string message, params object[] args)
+		internal static object Send(MonoBehaviour target, string message, params object[] args)
 		{
 			Type type = target.GetType();
 			if (!methods.TryGetValue((type, message), out MethodInfo m))
