@@ -5,21 +5,25 @@ using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// One scene being built. Objects, materials and fonts are made on first use and shared by name; Fill gives
+/// One scene being built. Objects, materials and fonts are made on first use and shared by name: objects within
+/// the scene, materials (with their textures) and fonts, as Unity's assets, for the whole launch. Fill gives
 /// each script's unset public fields the scene's object of the field's name.
 /// </summary>
 public class Scene
 {
 	readonly Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
-	readonly Dictionary<string, Material> materials = new Dictionary<string, Material>();
-	readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
+	static readonly Dictionary<string, Material> materials = new Dictionary<string, Material>();
+	static readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
 	readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 
 	/// <summary>Fields that a script fills itself while it runs.</summary>
 	static readonly HashSet<string> notInScene = new HashSet<string> { "matchOne", "matchTwo" };
 
+	/// <summary>A new launch: the scenes' builders, and no assets yet.</summary>
 	public static void Register()
 	{
+		materials.Clear();
+		fonts.Clear();
 		Engine.Scenes["Loading"] = () => Loading(new Scene());
 		Engine.Scenes["StartGame"] = () => StartGame(new Scene());
 		Engine.Scenes["Stage1"] = () => Stage1(new Scene());

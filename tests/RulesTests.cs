@@ -52,6 +52,9 @@ public class RulesTests
 			play.Do("wait 0.02");
 			Assert.Equal(window, play.Heard.Last());
 			Assert.Equal(windowFilter, play.Find("screenChange").GetComponent<screenFilter>().splashnorlator.mainTexture.filterMode);
+			Application.LoadLevel("StartGame");
+			play.Do("wait 0.04");
+			Assert.Equal(windowFilter, play.Find("button_settings_MUSIC").renderer.material.mainTexture.filterMode);
 		}
 	}
 
