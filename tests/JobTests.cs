@@ -5,8 +5,6 @@ using Xunit;
 /// <summary>One short test for each job of the game, run as a player would, through play/.</summary>
 public class JobTests
 {
-	static readonly (string, int)[] Run = { ("stage_n", 1), ("level_n", 1), ("Lives", 3), ("difficulty", 2), ("SFX_on", 1), ("MUSIC_on", 1), ("increaceScore", 1) };
-
 	[Fact]
 	public void Job01_LaunchFadesTheSplashAndOpensTheMenu()
 	{
@@ -108,7 +106,7 @@ public class JobTests
 	[Fact]
 	public void Job08_ALevelShowsItsBannerDealsOpensAndClosesTheBoardAndCountsDown()
 	{
-		using Play play = new Play("Stage1", Run);
+		using Play play = new Play("Stage1", Play.Run());
 		play.Do("wait 0.4");
 		Assert.True(play.Find("Text_Play_Load").active);
 		Assert.Equal("1 - 1", play.Text("Text_7level_n"));
@@ -125,7 +123,7 @@ public class JobTests
 	[Fact]
 	public void Job09_APairScoresAndLeavesAMissTurnsBothBack()
 	{
-		using Play play = new Play("Stage1", Run);
+		using Play play = new Play("Stage1", Play.Run());
 		play.WaitForBoard();
 		string[] cards = play.Pairs().ToArray();
 		play.Match(cards[0]);
@@ -142,7 +140,7 @@ public class JobTests
 	[Fact]
 	public void Job10_ClearingTheBoardWinsTheLevelAndDealsTheNext()
 	{
-		using Play play = new Play("Stage1", Run);
+		using Play play = new Play("Stage1", Play.Run());
 		play.WaitForBoard();
 		foreach (string card in play.Pairs()) play.Match(card);
 		Assert.Equal(2, PlayerPrefs.GetInt("level_n"));
@@ -155,7 +153,7 @@ public class JobTests
 	[Fact]
 	public void Job11_TimeOutCostsALifeAndReplaysTheLevel()
 	{
-		using Play play = new Play("Stage1", Run);
+		using Play play = new Play("Stage1", Play.Run());
 		play.WaitForBoard();
 		play.Do("wait 41");
 		Assert.Equal(2, PlayerPrefs.GetInt("Lives"));
@@ -168,7 +166,7 @@ public class JobTests
 	[Fact]
 	public void Job12_PauseStopsTimeAndResumeRestoresIt()
 	{
-		using Play play = new Play("Stage1", Run);
+		using Play play = new Play("Stage1", Play.Run());
 		play.WaitForBoard();
 		play.Do("click pause_button", "wait 3");
 		Assert.Equal(0, Time.timeScale);
@@ -185,11 +183,8 @@ public class JobTests
 	[Fact]
 	public void Job13_ANewBestScoreTakesItsPlaceWithTheTypedName()
 	{
-		using Play play = new Play("StartGame");
-		play.Do("wait 0.1");
-		PlayerPrefs.SetInt("FinalScore", 2000000);
-		Application.LoadLevel("ScoreInGame");
-		play.Do("wait 0.1", "type Tom", "key enter", "wait 0.1");
+		using Play play = Play.Board(2000000);
+		play.Do("type Tom", "key enter", "wait 0.1");
 		Assert.Equal(new[] { "Tom", "Daffy Duck", "Leo", "Cassie", "Eddy" }, new[] { 1, 2, 3, 4, 5 }.Select(i => play.Text("Name" + i)));
 		Assert.Equal("2,000,000", play.Text("Score1"));
 		Assert.Equal("1,000,000", play.Text("Score2"));
@@ -214,7 +209,7 @@ public class JobTests
 			Assert.True(frames.Select(f => f.Item2).Distinct().Count() > 10);
 			Assert.Equal(new[] { 0f, 4f }, frames.Select(f => f.Item3).Distinct().OrderBy(y => y));
 		}
-		using (Play play = new Play("Stage1", Run))
+		using (Play play = new Play("Stage1", Play.Run()))
 		{
 			play.Do("wait 0.1");
 			play.Find("Game").GetComponent<cardSelection>().allcats1_func();
@@ -240,7 +235,7 @@ public class JobTests
 			play.Do("hover");
 			Assert.Equal(0, credits.transform.position.y);
 		}
-		using (Play play = new Play("Stage1", Run))
+		using (Play play = new Play("Stage1", Play.Run()))
 		{
 			play.Do("wait 0.1", "hover pause_button");
 			Assert.Equal(104.9f, play.Find("pause_button").transform.position.y);
@@ -251,7 +246,7 @@ public class JobTests
 	[Fact]
 	public void Job16_ResetSaveOpensTheNextStageOnTheLastLevel()
 	{
-		using Play play = new Play("Stage1", Run);
+		using Play play = new Play("Stage1", Play.Run());
 		play.Do("wait 0.1", "send Game ResetSave");
 		Assert.Equal(new[] { 1, 1, 950500, 1 }, new[] { "timeLeft", "Lives", "score", "SFX_on" }.Select(PlayerPrefs.GetInt));
 		Application.LoadLevel("Stage1");

@@ -29,6 +29,22 @@ public sealed class Play : IDisposable
 		foreach ((string key, int value) in stored) PlayerPrefs.SetInt(key, value);
 	}
 
+	/// <summary>A run's stored settings: stage, level, lives, difficulty, multiplier and score, sound and music on.</summary>
+	public static (string, int)[] Run(int stage = 1, int level = 1, int difficulty = 2, int lives = 3, int multiplier = 1, int score = 0) =>
+		new[] { ("stage_n", stage), ("level_n", level), ("Lives", lives), ("difficulty", difficulty), ("SFX_on", 1), ("MUSIC_on", 1),
+			("increaceScore", multiplier), ("score", score) };
+
+	/// <summary>The menu seeds the default table, then the score board opens with that final score.</summary>
+	public static Play Board(int finalScore)
+	{
+		Play play = new Play("StartGame");
+		play.Do("wait 0.1");
+		PlayerPrefs.SetInt("FinalScore", finalScore);
+		Application.LoadLevel("ScoreInGame");
+		play.Do("wait 0.1");
+		return play;
+	}
+
 	public void Do(params string[] commands)
 	{
 		foreach (string c in commands) Host.Run(c);

@@ -6,22 +6,7 @@ using Xunit;
 /// <summary>The rules, branches and error paths that the jobs rest on.</summary>
 public class RulesTests
 {
-	static (string, int)[] Run(int stage = 1, int level = 1, int difficulty = 2, int lives = 3, int multiplier = 1, int score = 0) =>
-		new[] { ("stage_n", stage), ("level_n", level), ("Lives", lives), ("difficulty", difficulty), ("SFX_on", 1), ("MUSIC_on", 1),
-			("increaceScore", multiplier), ("score", score) };
-
 	static string[] Texts(Play play, string name) => new[] { 1, 2, 3, 4, 5 }.Select(i => play.Text(name + i)).ToArray();
-
-	/// <summary>The menu seeds the default table, then the board opens with that final score.</summary>
-	static Play Board(int finalScore)
-	{
-		Play play = new Play("StartGame");
-		play.Do("wait 0.1");
-		PlayerPrefs.SetInt("FinalScore", finalScore);
-		Application.LoadLevel("ScoreInGame");
-		play.Do("wait 0.1");
-		return play;
-	}
 
 	[Fact]
 	public void FormatTime_TruncatesToMinutesAndSeconds()
@@ -97,7 +82,7 @@ public class RulesTests
 	[Fact]
 	public void StartGenerator_DealsEveryLevelFromTheTable()
 	{
-		using Play play = new Play("Stage1", Run());
+		using Play play = new Play("Stage1", Play.Run());
 		play.Do("wait 0.02");
 		cardGenerator._levelComplite = 0;
 		cardGenerator generator = play.Find("Game").GetComponent<cardGenerator>();
@@ -133,7 +118,7 @@ public class RulesTests
 	[Fact]
 	public void Pairs_PointsByDifficultyAndMultiplier_AMissHalvesItWithAFloorOfOne()
 	{
-		using (Play play = new Play("Stage1", Run(difficulty: 3, multiplier: 5)))
+		using (Play play = new Play("Stage1", Play.Run(difficulty: 3, multiplier: 5)))
 		{
 			play.WaitForBoard();
 			string[] cards = play.Pairs().ToArray();
@@ -145,7 +130,7 @@ public class RulesTests
 				Assert.Equal(expected, play.Text("scoreGUIX"));
 			}
 		}
-		using (Play play = new Play("Stage1", Run(difficulty: 1, multiplier: 2)))
+		using (Play play = new Play("Stage1", Play.Run(difficulty: 1, multiplier: 2)))
 		{
 			play.WaitForBoard();
 			play.Match(play.Pairs()[0]);
@@ -158,7 +143,7 @@ public class RulesTests
 	[InlineData(3, 3)]
 	public void GameWon_ClearingLevelFiveShowsTheStageScreenWithAnExtraLifeBelowDifficultyThree(int difficulty, int lives)
 	{
-		using Play play = new Play("Stage1", Run(stage: 3, level: 5, difficulty: difficulty));
+		using Play play = new Play("Stage1", Play.Run(stage: 3, level: 5, difficulty: difficulty));
 		play.WaitForBoard();
 		foreach (string card in play.Pairs()) play.Match(card);
 		play.Do("wait 2.5");
@@ -173,7 +158,7 @@ public class RulesTests
 	[Fact]
 	public void GameWon_TheLastLevelWinsTheGameAndResetsTheRun()
 	{
-		using Play play = new Play("Stage1", Run(stage: 20, level: 5, score: 1000));
+		using Play play = new Play("Stage1", Play.Run(stage: 20, level: 5, score: 1000));
 		play.WaitForBoard();
 		foreach (string card in play.Pairs()) play.Match(card);
 		play.Do("wait 2.5");
@@ -189,7 +174,7 @@ public class RulesTests
 	[Fact]
 	public void GameLost_TheLastLifeEndsTheGameAndResetsTheRun()
 	{
-		using Play play = new Play("Stage1", Run(stage: 2, level: 3, lives: 1, score: 5000, multiplier: 4));
+		using Play play = new Play("Stage1", Play.Run(stage: 2, level: 3, lives: 1, score: 5000, multiplier: 4));
 		play.WaitForBoard();
 		play.Do("wait 43");
 		Assert.True(play.Find("GameOverGroup").active);
@@ -202,7 +187,7 @@ public class RulesTests
 	[Fact]
 	public void Timer_BlinksOnlyUnderTenSeconds()
 	{
-		using Play play = new Play("Stage1", Run());
+		using Play play = new Play("Stage1", Play.Run());
 		play.WaitForBoard();
 		List<string> Second() => Enumerable.Range(0, 50).Select(_ => { play.Do("wait 0.02"); return play.Text("timeGUI"); }).ToList();
 		Assert.DoesNotContain("", Second());
@@ -215,7 +200,7 @@ public class RulesTests
 	[Fact]
 	public void PauseMenu_FocusLossPauses_AndMainMenuSavesTheRunAndUnpausesAudio()
 	{
-		using Play play = new Play("Stage1", Run(stage: 5, level: 3, lives: 2));
+		using Play play = new Play("Stage1", Play.Run(stage: 5, level: 3, lives: 2));
 		play.WaitForBoard();
 		play.Do("focus off");
 		Assert.True(cardSelection.inPause);
@@ -238,7 +223,7 @@ public class RulesTests
 	[InlineData(20000, new[] { "Daffy Duck", "Leo", "Cassie", "Eddy", "X" }, "20,000", 4)]
 	public void ScoreBoard_AScoreTakesItsPlaceAndTheLowerEntriesMoveDown(int finalScore, string[] names, string shown, int at)
 	{
-		using Play play = Board(finalScore);
+		using Play play = Play.Board(finalScore);
 		play.Do("type X", "key enter", "wait 0.1");
 		Assert.Equal(names, Texts(play, "Name"));
 		string[] scores = { "1,000,000", "985,000", "475,520", "38,500", "15,750" };
@@ -248,7 +233,7 @@ public class RulesTests
 	[Fact]
 	public void ScoreBoard_ATieDoesNotPlace()
 	{
-		using Play play = Board(15750);
+		using Play play = Play.Board(15750);
 		Assert.Null(play.Find("entarname"));
 		Assert.NotNull(play.Find("clicktocontinue"));
 		Assert.Equal(new[] { "Daffy Duck", "Leo", "Cassie", "Eddy", "Garfield" }, Texts(play, "Name"));
@@ -257,7 +242,7 @@ public class RulesTests
 	[Fact]
 	public void ScoreBoard_NameEntryTakesBackspaceCapsAtFourteenAndEndsOnOk()
 	{
-		using Play play = Board(2000000);
+		using Play play = Play.Board(2000000);
 		play.Do("type Tom", "key backspace");
 		Assert.Equal("To", play.Text("TextName"));
 		play.Do("type abcdefghijklmnop");
