@@ -5,11 +5,17 @@ using UnityEngine;
 public class PlatformBobber : MonoBehaviour
 {
 	/// <summary>
-	/// Starts each platform moving up or down at random (Range with ints excludes 2).
+	/// Starts each platform moving up or down at random (Range with ints excludes 2). Drawn in
+	/// Awake: Unity allows no Random call while a component is being constructed.
 	/// </summary>
-	private int my_up = UnityEngine.Random.Range(0, 2);
+	private int my_up;
 
 	public int my_down;
+
+	public virtual void Awake()
+	{
+		my_up = UnityEngine.Random.Range(0, 2);
+	}
 
 	public virtual void Update()
 	{

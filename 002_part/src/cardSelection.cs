@@ -587,6 +587,7 @@ public class cardSelection : MonoBehaviour
     {
         Text_Play_Win.SetActiveRecursively(true);
         SetAlpha(Text_Play_Win_Font.material, 0);
+        SetAlpha(Text_Play_Win_Font_Shadow.material, 0);
         // The alpha rises by 0.1 per frame, about ten frames from 0 to 1. Float rounding can stop
         // just short of 1, so it is clamped to exactly 1 when reached.
         while (Text_Play_Win_Font.material.color.a < 1)
