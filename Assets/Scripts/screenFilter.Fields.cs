@@ -1,4 +1,6 @@
-public partial class screenFilter : global::UnityEngine.MonoBehaviour
+using UnityEngine;
+
+public partial class screenFilter : MonoBehaviour
 {
     public float targetaspect;
 
@@ -17,61 +19,61 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
     /// <summary>
     /// The materials whose texture filtering setMaterialsBilinear and setMaterialsPoint set.
     /// </summary>
-    public global::UnityEngine.Material bgingame;
+    public Material bgingame;
 
-    public global::UnityEngine.Material bgmainmenu;
+    public Material bgmainmenu;
 
-    public global::UnityEngine.Material bgmainmenuALL;
+    public Material bgmainmenuALL;
 
-    public global::UnityEngine.Material bgscores;
+    public Material bgscores;
 
-    public global::UnityEngine.Material buttonclose;
+    public Material buttonclose;
 
-    public global::UnityEngine.Material buttonexit;
+    public Material buttonexit;
 
-    public global::UnityEngine.Material buttoninfo;
+    public Material buttoninfo;
 
-    public global::UnityEngine.Material buttoningamepause;
+    public Material buttoningamepause;
 
-    public global::UnityEngine.Material buttonmainmenunew;
+    public Material buttonmainmenunew;
 
-    public global::UnityEngine.Material buttonnewgame;
+    public Material buttonnewgame;
 
-    public global::UnityEngine.Material buttonplay;
+    public Material buttonplay;
 
-    public global::UnityEngine.Material buttonresumegame;
+    public Material buttonresumegame;
 
-    public global::UnityEngine.Material buttonusername01;
+    public Material buttonusername01;
 
-    public global::UnityEngine.Material catscores;
+    public Material catscores;
 
-    public global::UnityEngine.Material difficulty1;
+    public Material difficulty1;
 
-    public global::UnityEngine.Material difficulty2;
+    public Material difficulty2;
 
-    public global::UnityEngine.Material difficulty3;
+    public Material difficulty3;
 
-    public global::UnityEngine.Material fullscreenOff;
+    public Material fullscreenOff;
 
-    public global::UnityEngine.Material fullscreenOn;
+    public Material fullscreenOn;
 
-    public global::UnityEngine.Material gameovercup;
+    public Material gameovercup;
 
-    public global::UnityEngine.Material infobonus01;
+    public Material infobonus01;
 
-    public global::UnityEngine.Material infodifficulty01;
+    public Material infodifficulty01;
 
-    public global::UnityEngine.Material musicOff;
+    public Material musicOff;
 
-    public global::UnityEngine.Material musicOn;
+    public Material musicOn;
 
-    public global::UnityEngine.Material soundOn;
+    public Material soundOn;
 
-    public global::UnityEngine.Material soundOff;
+    public Material soundOff;
 
-    public global::UnityEngine.Material cot_GLAZA;
+    public Material cot_GLAZA;
 
-    public global::UnityEngine.Material iwinsplash1024;
+    public Material iwinsplash1024;
 
-    public global::UnityEngine.Material splashnorlator;
+    public Material splashnorlator;
 }

@@ -1,18 +1,16 @@
-[System.Serializable]
-public partial class screenFilter : global::UnityEngine.MonoBehaviour
-{
-    public screenFilter()
-    {
-    }
+using System.Collections;
+using UnityEngine;
 
+[System.Serializable]
+public partial class screenFilter : MonoBehaviour
+{
     public virtual void getRatio()
     {
         targetaspect = 1.3333334f;
-        numbWidth = global::UnityEngine.Screen.currentResolution.width;
-        numbHeight = global::UnityEngine.Screen.currentResolution.height;
+        numbWidth = Screen.currentResolution.width;
+        numbHeight = Screen.currentResolution.height;
         // The display's native resolution is read here, not the window size, so the choice does
         // not change after a resize.
-        float ratio = numbWidth / numbHeight;
         windowaspect = numbWidth / numbHeight;
         // This compares the display shape against 4:3 (1.3333334); 1.78 / 1.333 is about 1.33 for
         // a 16:9 display.
@@ -20,13 +18,13 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
         // A value of 1 means the display is 4:3 or squarer and at least 1024x768; anything wider
         // or smaller stores 0. For example, 1920x1080 gives 1.78, which stores 0, and 1280x1024
         // gives 1.25, which stores 1.
-        if (ratio >= 1.34f || numbWidth < 1024 || numbHeight < 768)
+        if (windowaspect >= 1.34f || numbWidth < 1024 || numbHeight < 768)
         {
-            global::UnityEngine.PlayerPrefs.SetInt("screenRatio", 0);
+            PlayerPrefs.SetInt("screenRatio", 0);
         }
         else
         {
-            global::UnityEngine.PlayerPrefs.SetInt("screenRatio", 1);
+            PlayerPrefs.SetInt("screenRatio", 1);
         }
     }
 
@@ -34,13 +32,13 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
     {
         // This reads the value that getRatio stores, so getRatio has to run first or the key falls
         // back to 0.
-        if (global::UnityEngine.PlayerPrefs.GetInt("screenRatio") == 1)
+        if (PlayerPrefs.GetInt("screenRatio") == 1)
         {
             setMaterialsBilinear();
             // The flag is set to the new mode before resizing, so Update sees no change on the
             // next frame and does not toggle again.
             toogleScreen = true;
-            global::UnityEngine.Screen.SetResolution(1024, 768, true);
+            Screen.SetResolution(1024, 768, true);
         }
         else
         {
@@ -51,7 +49,7 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
             {
                 // A wide or small display goes fullscreen at its own native size, so the image is
                 // stretched and drawn with smooth filtering.
-                global::UnityEngine.Screen.SetResolution((int)numbWidth, (int)numbHeight, true);
+                Screen.SetResolution((int)numbWidth, (int)numbHeight, true);
             }
         }
     }
@@ -61,11 +59,11 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void setResolutionWindow()
     {
-        if (global::UnityEngine.PlayerPrefs.GetInt("screenRatio") == 1)
+        if (PlayerPrefs.GetInt("screenRatio") == 1)
         {
             setMaterialsPoint();
             toogleScreen = false;
-            global::UnityEngine.Screen.SetResolution(1024, 768, false);
+            Screen.SetResolution(1024, 768, false);
         }
         else
         {
@@ -81,7 +79,7 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
             }
 
             toogleScreen = false;
-            global::UnityEngine.Screen.SetResolution(1024, 768, false);
+            Screen.SetResolution(1024, 768, false);
         }
     }
 
@@ -92,36 +90,36 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
     public virtual void setMaterialsBilinear()
     {
         // Filter mode is set on the shared texture, so it affects every object that uses it.
-        bgingame.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        bgmainmenu.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        bgmainmenuALL.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        bgscores.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttonclose.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttonexit.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttoninfo.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttoningamepause.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttonmainmenunew.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttonnewgame.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttonplay.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttonresumegame.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttonplay.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        buttonusername01.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        catscores.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        difficulty1.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        difficulty2.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        difficulty3.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        fullscreenOff.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        fullscreenOn.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        gameovercup.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        infobonus01.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        infodifficulty01.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        musicOff.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        musicOn.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        soundOn.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        soundOff.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        cot_GLAZA.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        iwinsplash1024.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
-        splashnorlator.mainTexture.filterMode = global::UnityEngine.FilterMode.Bilinear;
+        bgingame.mainTexture.filterMode = FilterMode.Bilinear;
+        bgmainmenu.mainTexture.filterMode = FilterMode.Bilinear;
+        bgmainmenuALL.mainTexture.filterMode = FilterMode.Bilinear;
+        bgscores.mainTexture.filterMode = FilterMode.Bilinear;
+        buttonclose.mainTexture.filterMode = FilterMode.Bilinear;
+        buttonexit.mainTexture.filterMode = FilterMode.Bilinear;
+        buttoninfo.mainTexture.filterMode = FilterMode.Bilinear;
+        buttoningamepause.mainTexture.filterMode = FilterMode.Bilinear;
+        buttonmainmenunew.mainTexture.filterMode = FilterMode.Bilinear;
+        buttonnewgame.mainTexture.filterMode = FilterMode.Bilinear;
+        buttonplay.mainTexture.filterMode = FilterMode.Bilinear;
+        buttonresumegame.mainTexture.filterMode = FilterMode.Bilinear;
+        buttonplay.mainTexture.filterMode = FilterMode.Bilinear;
+        buttonusername01.mainTexture.filterMode = FilterMode.Bilinear;
+        catscores.mainTexture.filterMode = FilterMode.Bilinear;
+        difficulty1.mainTexture.filterMode = FilterMode.Bilinear;
+        difficulty2.mainTexture.filterMode = FilterMode.Bilinear;
+        difficulty3.mainTexture.filterMode = FilterMode.Bilinear;
+        fullscreenOff.mainTexture.filterMode = FilterMode.Bilinear;
+        fullscreenOn.mainTexture.filterMode = FilterMode.Bilinear;
+        gameovercup.mainTexture.filterMode = FilterMode.Bilinear;
+        infobonus01.mainTexture.filterMode = FilterMode.Bilinear;
+        infodifficulty01.mainTexture.filterMode = FilterMode.Bilinear;
+        musicOff.mainTexture.filterMode = FilterMode.Bilinear;
+        musicOn.mainTexture.filterMode = FilterMode.Bilinear;
+        soundOn.mainTexture.filterMode = FilterMode.Bilinear;
+        soundOff.mainTexture.filterMode = FilterMode.Bilinear;
+        cot_GLAZA.mainTexture.filterMode = FilterMode.Bilinear;
+        iwinsplash1024.mainTexture.filterMode = FilterMode.Bilinear;
+        splashnorlator.mainTexture.filterMode = FilterMode.Bilinear;
     }
 
     /// <summary>
@@ -129,45 +127,45 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void setMaterialsPoint()
     {
-        bgingame.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        bgmainmenu.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        bgmainmenuALL.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        bgscores.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttonclose.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttonexit.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttoninfo.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttoningamepause.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttonmainmenunew.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttonnewgame.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttonplay.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttonresumegame.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttonplay.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        buttonusername01.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        catscores.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        difficulty1.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        difficulty2.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        difficulty3.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        fullscreenOff.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        fullscreenOn.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        gameovercup.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        infobonus01.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        infodifficulty01.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        musicOff.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        musicOn.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        soundOn.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        soundOff.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        cot_GLAZA.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        iwinsplash1024.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
-        splashnorlator.mainTexture.filterMode = global::UnityEngine.FilterMode.Point;
+        bgingame.mainTexture.filterMode = FilterMode.Point;
+        bgmainmenu.mainTexture.filterMode = FilterMode.Point;
+        bgmainmenuALL.mainTexture.filterMode = FilterMode.Point;
+        bgscores.mainTexture.filterMode = FilterMode.Point;
+        buttonclose.mainTexture.filterMode = FilterMode.Point;
+        buttonexit.mainTexture.filterMode = FilterMode.Point;
+        buttoninfo.mainTexture.filterMode = FilterMode.Point;
+        buttoningamepause.mainTexture.filterMode = FilterMode.Point;
+        buttonmainmenunew.mainTexture.filterMode = FilterMode.Point;
+        buttonnewgame.mainTexture.filterMode = FilterMode.Point;
+        buttonplay.mainTexture.filterMode = FilterMode.Point;
+        buttonresumegame.mainTexture.filterMode = FilterMode.Point;
+        buttonplay.mainTexture.filterMode = FilterMode.Point;
+        buttonusername01.mainTexture.filterMode = FilterMode.Point;
+        catscores.mainTexture.filterMode = FilterMode.Point;
+        difficulty1.mainTexture.filterMode = FilterMode.Point;
+        difficulty2.mainTexture.filterMode = FilterMode.Point;
+        difficulty3.mainTexture.filterMode = FilterMode.Point;
+        fullscreenOff.mainTexture.filterMode = FilterMode.Point;
+        fullscreenOn.mainTexture.filterMode = FilterMode.Point;
+        gameovercup.mainTexture.filterMode = FilterMode.Point;
+        infobonus01.mainTexture.filterMode = FilterMode.Point;
+        infodifficulty01.mainTexture.filterMode = FilterMode.Point;
+        musicOff.mainTexture.filterMode = FilterMode.Point;
+        musicOn.mainTexture.filterMode = FilterMode.Point;
+        soundOn.mainTexture.filterMode = FilterMode.Point;
+        soundOff.mainTexture.filterMode = FilterMode.Point;
+        cot_GLAZA.mainTexture.filterMode = FilterMode.Point;
+        iwinsplash1024.mainTexture.filterMode = FilterMode.Point;
+        splashnorlator.mainTexture.filterMode = FilterMode.Point;
     }
 
     /// <summary>
     /// Start runs as a coroutine. Mode changes are ignored for two seconds so the startup
     /// resolution can settle first.
     /// </summary>
-    public virtual global::System.Collections.IEnumerator Start()
+    public virtual IEnumerator Start()
     {
-        yield return new global::UnityEngine.WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         ooo = true;
     }
 
@@ -176,16 +174,16 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
         if (ooo)
         {
             // Nothing changes while the actual mode matches the last one applied.
-            if (toogleScreen == global::UnityEngine.Screen.fullScreen)
+            if (toogleScreen == Screen.fullScreen)
             {
                 return;
             }
 
-            if (toogleScreen != global::UnityEngine.Screen.fullScreen)
+            if (toogleScreen != Screen.fullScreen)
             {
                 // The new mode is recorded before resizing, so one player toggle causes exactly
                 // one resize.
-                toogleScreen = global::UnityEngine.Screen.fullScreen;
+                toogleScreen = Screen.fullScreen;
                 if (toogleScreen)
                 {
                     setResolutionFullScreen();
@@ -201,15 +199,15 @@ public partial class screenFilter : global::UnityEngine.MonoBehaviour
     public virtual void OnApplicationQuit()
     {
         // The mode is stored as 1 for fullscreen and 0 for windowed.
-        if (global::UnityEngine.Screen.fullScreen)
+        if (Screen.fullScreen)
         {
-            global::UnityEngine.PlayerPrefs.SetInt("Screen", 1);
+            PlayerPrefs.SetInt("Screen", 1);
         }
         else
         {
-            global::UnityEngine.PlayerPrefs.SetInt("Screen", 0);
+            PlayerPrefs.SetInt("Screen", 0);
         }
 
-        global::UnityEngine.PlayerPrefs.SetInt("locked", 1);
+        PlayerPrefs.SetInt("locked", 1);
     }
 }
