@@ -161,9 +161,6 @@ public class StartGame : MonoBehaviour
 
 	public virtual void tapMenu(string tap)
 	{
-		bool flag = true;
-		int num = 0;
-		int num2 = 1;
 		if (tap == "button_play")
 		{
 			// At stage 1, level 1 there is nothing to resume, so Play starts a new game directly
@@ -262,16 +259,16 @@ public class StartGame : MonoBehaviour
 		{
 			// The stored Screen value is 0 when switching to windowed and 1 when switching to
 			// fullscreen, matching the new state.
-			if (Screen.fullScreen == flag)
+			if (Screen.fullScreen)
 			{
 				button_window.renderer.material = fullscreenOff;
-				PlayerPrefs.SetInt("Screen", num != 0 ? 1 : 0);
+				PlayerPrefs.SetInt("Screen", 0);
 				Screen.fullScreen = !Screen.fullScreen;
 			}
 			else
 			{
 				button_window.renderer.material = fullscreenOn;
-				PlayerPrefs.SetInt("Screen", num2 != 0 ? 1 : 0);
+				PlayerPrefs.SetInt("Screen", 1);
 				Screen.fullScreen = !Screen.fullScreen;
 			}
 		}
