@@ -35,8 +35,4 @@ public class FloatingLetter : MonoBehaviour
 			thistransform.position = vector2;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

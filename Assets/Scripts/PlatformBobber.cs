@@ -29,8 +29,4 @@ public class PlatformBobber : MonoBehaviour
 		if (transform.position.y < 0.1f)
 			my_up = 1;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -294,8 +294,4 @@ public class StartGame : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

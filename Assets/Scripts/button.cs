@@ -14,8 +14,4 @@ public class button : MonoBehaviour
 	{
 		guiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 	}
-
-	public virtual void Main()
-	{
-	}
 }
