@@ -16,23 +16,17 @@ public class FloatingLetter : MonoBehaviour
 			my_up = 0;
 		if (thistransform.position.y < 4.4f)
 			my_up = 1;
-		float value;
-		Vector3 vector;
-		float value2;
-		Vector3 vector2;
 		if (my_up == 1)
 		{
-			value = thistransform.position.y + 0.1f * Time.deltaTime * 15;
-			vector = thistransform.position;
-			vector.y = value;
+			Vector3 vector = thistransform.position;
+			vector.y += 0.1f * Time.deltaTime * 15;
 			thistransform.position = vector;
 		}
 		else if (my_up == 0)
 		{
-			value2 = thistransform.position.y - 0.1f * Time.deltaTime * 15;
-			vector2 = thistransform.position;
-			vector2.y = value2;
-			thistransform.position = vector2;
+			Vector3 vector = thistransform.position;
+			vector.y -= 0.1f * Time.deltaTime * 15;
+			thistransform.position = vector;
 		}
 	}
 }

@@ -71,16 +71,14 @@ public partial class cardGenerator : MonoBehaviour {
 		while (Text_Play_Load_Font.material.color.a < 1)
 		{
 			// Появление Play.
-			float playAlpha = loadm1.color.a + 0.1f;
 			Color playColor = loadm1.color;
-			playColor.a = playAlpha;
+			playColor.a += 0.1f;
 			loadm1.color = playColor;
 
 			// Затухание заднего фона.
 			if (loadm2.color.a < 0.3f) {
-				float backAlpha = loadm2.color.a + 0.1f;
 				Color backColor = loadm2.color;
-				backColor.a = backAlpha;
+				backColor.a += 0.1f;
 				loadm2.color = backColor;
 			}
 			
@@ -109,15 +107,13 @@ public partial class cardGenerator : MonoBehaviour {
 		while (loadm1.color.a > 0) {
 
 			// Исчезновение Play на визуальной основе.
-			float fadePlayAlpha = loadm1.color.a - 0.1f;
 			Color fadePlayColor = loadm1.color;
-			fadePlayColor.a = fadePlayAlpha;
+			fadePlayColor.a -= 0.1f;
 			loadm1.color = fadePlayColor;
 
 			// Появление экрана.
-			float fadeBackAlpha = loadm2.color.a - 0.1f;
 			Color fadeBackColor = loadm2.color;
-			fadeBackColor.a = fadeBackAlpha;
+			fadeBackColor.a -= 0.1f;
 			loadm2.color = fadeBackColor;
 
 			// Выход из второго цикла.

@@ -16,9 +16,8 @@ public class tempdel : MonoBehaviour
 		// it is snapped back afterward.
 		while (allcats2.guiTexture.pixelInset.y > 340)
 		{
-			float newY = allcats2.guiTexture.pixelInset.y - 500 * Time.deltaTime;
 			Rect inset = allcats2.guiTexture.pixelInset;
-			inset.y = newY;
+			inset.y -= 500 * Time.deltaTime;
 			allcats2.guiTexture.pixelInset = inset;
 			yield return null;
 		}
