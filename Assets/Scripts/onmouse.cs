@@ -3,13 +3,13 @@ using UnityEngine;
 [System.Serializable]
 public class onmouse : MonoBehaviour {
 
-	private Vector3 OriginalScale;
+	private Vector3 OriginalPosition;
 
-	private Vector3 OriginalScale2;
+	private Vector3 OriginalSize;
 
-	private Vector3 NewScale;
+	private Vector3 NewPosition;
 	
-	private Vector3 NewScale2;
+	private Vector3 NewSize;
 	
 	private Transform thistransform;
 	
@@ -17,47 +17,47 @@ public class onmouse : MonoBehaviour {
 	
 
 	/// <summary>
-	/// OriginalScale holds the start position and OriginalScale2 the collider size. Both are
-	/// captured once, so exit restores these values even if the object was moved elsewhere.
+	/// The start position and the collider size are captured once, so exit restores these values
+	/// even if the object was moved elsewhere.
 	/// </summary>
 	public virtual void Awake () {
 		thistransform = transform;
 		
-		OriginalScale = thistransform.position;
+		OriginalPosition = thistransform.position;
 		
 		// The cast throws if the collider is not a BoxCollider.
-		OriginalScale2 = ((BoxCollider)thistransform.collider).size;
+		OriginalSize = ((BoxCollider)thistransform.collider).size;
 		
-		NewScale.x = OriginalScale.x;
+		NewPosition.x = OriginalPosition.x;
 		
-		NewScale.y = (OriginalScale.y - 0.1f);
+		NewPosition.y = (OriginalPosition.y - 0.1f);
 		
-		NewScale.z = 0+OriginalScale.z;
+		NewPosition.z = OriginalPosition.z;
 		
-		NewScale2.x = (OriginalScale2.x + 0.2f);
+		NewSize.x = (OriginalSize.x + 0.2f);
 		
-		NewScale2.y = (OriginalScale2.y + 0.2f);
+		NewSize.y = (OriginalSize.y + 0.2f);
 		
-		NewScale2.z = 0+OriginalScale2.z;
+		NewSize.z = OriginalSize.z;
 	}
 
 	public virtual void OnMouseEnter () {
 		// GetInt returns 0 for a missing key, so there is no sound until SFX_on is 1.
 		if (PlayerPrefs.GetInt("SFX_on")==1)	  soundAudioSource2.Play();
-		thistransform.position = NewScale;
+		thistransform.position = NewPosition;
 		
-		((BoxCollider)thistransform.collider).size = NewScale2;
+		((BoxCollider)thistransform.collider).size = NewSize;
 	}
 
 	public virtual void OnMouseExit () {
-		thistransform.position = OriginalScale;
+		thistransform.position = OriginalPosition;
 		
-		((BoxCollider)thistransform.collider).size = OriginalScale2;
+		((BoxCollider)thistransform.collider).size = OriginalSize;
 	}
 
 	public virtual void OnMouseDown () {
-		thistransform.position = OriginalScale;
+		thistransform.position = OriginalPosition;
 		
-		((BoxCollider)thistransform.collider).size = OriginalScale2;
+		((BoxCollider)thistransform.collider).size = OriginalSize;
 	}
 }

@@ -7,13 +7,13 @@ using UnityEngine;
 [System.Serializable]
 public class onmouse1 : MonoBehaviour {
 
-	private Vector3 OriginalScale;
+	private Vector3 OriginalPosition;
 
-	private Vector3 OriginalScale2;
+	private Vector3 OriginalSize;
 
-	private Vector3 NewScale;
+	private Vector3 NewPosition;
 	
-	private Vector3 NewScale2;
+	private Vector3 NewSize;
 	
 	private Transform thistransform;
 	
@@ -23,30 +23,30 @@ public class onmouse1 : MonoBehaviour {
 	public virtual void Awake () {
 		thistransform = transform;
 		
-		OriginalScale = thistransform.position;
+		OriginalPosition = thistransform.position;
 		
-		OriginalScale2 = ((BoxCollider)thistransform.collider).size;
+		OriginalSize = ((BoxCollider)thistransform.collider).size;
 		
-		NewScale.x = OriginalScale.x;
+		NewPosition.x = OriginalPosition.x;
 		
-		NewScale.y = (OriginalScale.y - 0.1f);
+		NewPosition.y = (OriginalPosition.y - 0.1f);
 		
-		NewScale.z = 0+OriginalScale.z;
+		NewPosition.z = OriginalPosition.z;
 		
-		NewScale2.x = (OriginalScale2.x + 0.2f);
+		NewSize.x = (OriginalSize.x + 0.2f);
 		
-		NewScale2.y = (OriginalScale2.y + 0.2f);
+		NewSize.y = (OriginalSize.y + 0.2f);
 		
-		NewScale2.z = 0+OriginalScale2.z;
+		NewSize.z = OriginalSize.z;
 	}
 
 	public virtual void OnMouseEnter () {
 		if (!cardSelection.inPause){
 		// A missing SFX_on reads as 0, so no sound plays.
 		if (PlayerPrefs.GetInt("SFX_on")==1)	  soundAudioSource2.Play();
-		thistransform.position = NewScale;
+		thistransform.position = NewPosition;
 		
-		((BoxCollider)thistransform.collider).size = NewScale2;}
+		((BoxCollider)thistransform.collider).size = NewSize;}
 	}
 
 	/// <summary>
@@ -55,15 +55,15 @@ public class onmouse1 : MonoBehaviour {
 	/// </summary>
 	public virtual void OnMouseExit () {
 		if (!cardSelection.inPause){
-		thistransform.position = OriginalScale;
+		thistransform.position = OriginalPosition;
 		
-		((BoxCollider)thistransform.collider).size = OriginalScale2;}
+		((BoxCollider)thistransform.collider).size = OriginalSize;}
 	}
 
 	public virtual void OnMouseDown () {
 		if (!cardSelection.inPause){
-		thistransform.position = OriginalScale;
+		thistransform.position = OriginalPosition;
 		
-		((BoxCollider)thistransform.collider).size = OriginalScale2;}
+		((BoxCollider)thistransform.collider).size = OriginalSize;}
 	}
 }
