@@ -23,10 +23,10 @@ public class cardSelection : MonoBehaviour
     private RaycastHit hit = new RaycastHit();
 
     /// <summary>
-    /// Called once per second by the InvokeRepeating in gamez. Invoke timing follows
+    /// Called once per second by the InvokeRepeating in gameLoop. Invoke timing follows
     /// Time.timeScale, so the countdown stops while the game is paused.
     /// </summary>
-    public void LaunchProjectile()
+    public void TimerTick()
     {
         timeLeft--;
     }
@@ -279,7 +279,7 @@ public class cardSelection : MonoBehaviour
         {
             Ray ray = _GUICamera.ScreenPointToRay(Input.mousePosition);
             // Update keeps running when timeScale is 0, which is why the pause menu buttons are
-            // handled here rather than in gamez.
+            // handled here rather than in gameLoop.
             if (Physics.Raycast(ray.origin, ray.direction * 25, out hit))
                 if (hit.transform.name == "pause_button")
                 { Pause_Game(); }
@@ -362,14 +362,14 @@ public class cardSelection : MonoBehaviour
             AnimCat.renderer.sharedMaterial.SetTextureScale("_MainTex", new Vector2(0.5f, 1f));
         }
 
-        // Each time this flag is raised, one more gamez loop starts. It must be set only once per
+        // Each time this flag is raised, one more gameLoop starts. It must be set only once per
         // level.
         if (cardGenerator.game_ready == 1)
         {
             cardGenerator.game_ready = 0;
             gameplay = 1;
 
-            StartCoroutine(gamez());
+            StartCoroutine(gameLoop());
         }
     }
 
@@ -392,13 +392,13 @@ public class cardSelection : MonoBehaviour
     }
 
 
-    public IEnumerator gamez()
+    public IEnumerator gameLoop()
     {
         // The first tick comes after 1 s and then one comes every second. Every path that leaves
-        // play (gameWon, gameLost, main menu) calls CancelInvoke. Each gamez run adds another
+        // play (gameWon, gameLost, main menu) calls CancelInvoke. Each gameLoop run adds another
         // repeating invoke, so without that cancel the clock would lose two or more seconds per
         // tick.
-        InvokeRepeating("LaunchProjectile", 1, 1);
+        InvokeRepeating("TimerTick", 1, 1);
         while (gameplay == 1)
         {
              // Clicks are ignored unless timeScale is exactly 1, so taps made while paused never
@@ -454,7 +454,7 @@ public class cardSelection : MonoBehaviour
 
     public IEnumerator revealCardOne()
     {
-        // Reads the hit stored by the raycast in gamez. It is read before the first yield, so
+        // Reads the hit stored by the raycast in gameLoop. It is read before the first yield, so
         // later raycasts cannot change which card this is.
         matchOne = hit.transform.gameObject;
         matchOne.animation.Play("reveal");
@@ -541,7 +541,7 @@ public class cardSelection : MonoBehaviour
             UnityEngine.Object.Destroy(poofOne, 1f);
             UnityEngine.Object.Destroy(poofTwo, 1f);
 
-            // When this reaches 0, gamez calls gameWon.
+            // When this reaches 0, gameLoop calls gameWon.
             cardGenerator.cardsLeft -= 2;
         }
 

@@ -30,7 +30,7 @@ public class cot_GLAZA : MonoBehaviour {
 	public virtual void Start () {
 		myTransform.renderer.sharedMaterial.SetTextureOffset("_MainTex", new Vector2 (0, 0.5f));
 		myTransform.renderer.sharedMaterial.SetTextureScale("_MainTex", new Vector2 (1.0f/4.0f, 0.5f));
-		StartCoroutine(ko());
+		StartCoroutine(AnimateLoop());
 	}
 	
 	/// <summary>
@@ -55,15 +55,15 @@ public class cot_GLAZA : MonoBehaviour {
     		myTransform.renderer.sharedMaterial.SetTextureOffset("_MainTex", new Vector2 (0, 0.5f));
 			myTransform.renderer.sharedMaterial.SetTextureScale("_MainTex", new Vector2 ((1.0f/4.0f), 0.5f));
 		
-			// The int overload excludes the maximum, so the pause is 0, 1 or 2 s. ko starts no
-			// frames while pauseanim is 1.
+			// The int overload excludes the maximum, so the pause is 0, 1 or 2 s. AnimateLoop starts
+			// no frames while pauseanim is 1.
 			yield return new WaitForSeconds (Random.Range(0,3));
 			pauseanim = 0;
 		}
  		}
 	}
 	
-	public virtual IEnumerator ko () {
+	public virtual IEnumerator AnimateLoop () {
 		while(true){	
 	
 		if (pauseanim != 1){
