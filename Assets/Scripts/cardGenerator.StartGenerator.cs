@@ -20,17 +20,17 @@ public partial class cardGenerator : MonoBehaviour
 		// active when this runs. If they sit under allCards, the deactivation at the end must stay
 		// after this search.
 		uniqueCard = (UnityScript.Lang.Array)GameObject.FindGameObjectsWithTag("Cards");
-		for (int i = 0; i <= (uniqueCard.length - 1); i++)
+		for (int i = 0; i < uniqueCard.length; i++)
 		{
 			// This is a Fisher–Yates shuffle. The int overload of Random.Range excludes the upper
-			// bound, so num lies in i..length-1 and every order of the tagged cards is equally
+			// bound, so pick lies in i..length-1 and every order of the tagged cards is equally
 			// likely. With no tagged objects the loop does not run.
-			int num = UnityEngine.Random.Range(i, uniqueCard.length);
+			int pick = UnityEngine.Random.Range(i, uniqueCard.length);
 			// usedCardLocation serves only as a swap temporary, here and in the layout loop. After
 			// this method it holds whatever value was swapped last.
 			usedCardLocation = uniqueCard[i];
-			uniqueCard[i] = uniqueCard[num];
-			uniqueCard[num] = usedCardLocation;
+			uniqueCard[i] = uniqueCard[pick];
+			uniqueCard[pick] = usedCardLocation;
 		}
 		// GetInt returns 0 for a missing key. A stage_n of 0 or above 20 matches no branch below.
 		// In that case CardMaterials and cardLocations keep the values they already had, nothing
@@ -2487,38 +2487,38 @@ public partial class cardGenerator : MonoBehaviour
 		cardsLeft = PlayerPrefs.GetInt("cardsLeft");
 		// One card is placed per entry of cardLocations, so the layout size decides how many cards
 		// appear, not cardsLeft. An odd length would leave the last card without a partner.
-		for (int j = 0; j <= (cardLocations.length - 1); j++)
+		for (int j = 0; j < cardLocations.length; j++)
 		{
 			// This shuffle runs inside the layout loop. The int overload of Random.Range excludes
-			// the upper bound, so num2 lies in j..length-1 and slot j is final once swapped. That
+			// the upper bound, so pick lies in j..length-1 and slot j is final once swapped. That
 			// slot is read right below, and later iterations only swap indices above j. The array
 			// is reordered in place.
-			int num2 = UnityEngine.Random.Range(j, cardLocations.length);
+			int pick = UnityEngine.Random.Range(j, cardLocations.length);
 			usedCardLocation = cardLocations[j];
-			cardLocations[j] = cardLocations[num2];
-			cardLocations[num2] = usedCardLocation;
+			cardLocations[j] = cardLocations[pick];
+			cardLocations[pick] = usedCardLocation;
 			// Dividing j by 2 makes two consecutive slots use the same entry of uniqueCard, which
 			// is what forms the pairs. j = 0 and 1 both clone uniqueCard[0], and j = 2 and 3 both
 			// clone uniqueCard[1]. uniqueCard therefore needs at least half as many entries as
 			// cardLocations, rounded up, so 36 locations need 18 tagged cards. Both the card order
 			// and the locations were shuffled, so partners land on random slots.
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)uniqueCard[j / 2], new Vector3(0f, 0f, 0f), Quaternion.identity);
-			GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(parentObject, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			GameObject card = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)uniqueCard[j / 2], new Vector3(0f, 0f, 0f), Quaternion.identity);
+			GameObject holder = (GameObject)UnityEngine.Object.Instantiate(parentObject, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			// The card is parented while both objects still sit at the origin, and only afterwards
 			// is the holder moved. Setting transform.parent keeps the child's world position. If
 			// the holder were moved first, the card would stay at the origin with an offset
 			// instead of following it.
-			gameObject.transform.parent = gameObject2.transform;
+			card.transform.parent = holder.transform;
 			// Entries of cardLocations are unboxed to Vector3 here, so every entry of each layout
 			// must be a Vector3.
-			gameObject2.transform.position = ((Vector3)cardLocations[j]);
+			holder.transform.position = (Vector3)cardLocations[j];
 			// Every clone is given the same CardMaterials array. sharedMaterials does not make
 			// per-renderer copies, so a change to one of these materials shows on every card that
 			// uses it.
-			gameObject.renderer.sharedMaterials = CardMaterials;
+			card.renderer.sharedMaterials = CardMaterials;
 			// All holders go under this call's GroupCardClone, so the whole board of the round
 			// forms one subtree.
-			gameObject2.transform.parent = GroupCardClone.transform;
+			holder.transform.parent = GroupCardClone.transform;
 		}
 		// CatAnim is switched on only if it is off. cat_ready below is set to 1 either way.
 		if (!CatAnim.active)
